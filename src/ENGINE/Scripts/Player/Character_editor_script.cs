@@ -660,7 +660,7 @@ if(Input.GetButtonDown("Fire1")){
 	}
 	if (legR_clear.Raycast (Ray, out Hit, 300) || clearAllButton.Raycast (Ray, out Hit, 300)) {
 			legRArmorS.position = anchorLegR.position;
-			legRArmorS.parent = anchorLegL;
+			legRArmorS.parent = anchorLegR;
     	legLParticleclear.Play (true);
 	}
 
