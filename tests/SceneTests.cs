@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -130,6 +131,28 @@ public class SceneTests : IDisposable
 		Assert.Same(scene.editor.skeletonMesh.sharedMaterial, scene.editor.skeletonJaw[0].material);
 		string trigger = scene.editor.anim.trigger;
 		Assert.True(trigger == "Appear1" ? scene.editor.FXappear.isPlaying : trigger == "Appear2" && scene.editor.FXappear2.isPlaying);
+	}
+
+	[Fact]
+	public void SavePrefabWritesANewFileOfTheCharacterAsDressedAtEachSave()
+	{
+		try
+		{
+			scene.Click("head_back");
+			scene.Click("savePrefabButton");
+			scene.Click("torso_back");
+			scene.Click("savePrefabButton");
+			string[] first = File.ReadAllLines("Assets/SavedPrefabs/Skeleton1.prefab");
+			string[] second = File.ReadAllLines("Assets/SavedPrefabs/Skeleton2.prefab");
+			Assert.Equal("    Head 3", first[Array.IndexOf(first, "  Bip01 Head") + 1]);
+			Assert.DoesNotContain("    Torso 3", first);
+			Assert.Equal("    Head 3", second[Array.IndexOf(second, "  Bip01 Head") + 1]);
+			Assert.Equal("    Torso 3", second[Array.IndexOf(second, "  Bip01 Spine2") + 1]);
+		}
+		finally
+		{
+			Directory.Delete("Assets", true);
+		}
 	}
 
 	[Fact]

@@ -1254,6 +1254,10 @@ if( FXN >= 0 && FXN <= FXQ-1 ){
 		}
 	}
   public virtual void  MakePrefab (){ 
+#if UNITY_EDITOR
+  SavedPrefabNum++;
+  UnityEditor.PrefabUtility.SaveAsPrefabAsset (skeleton, "Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab");
+#endif
   }
 public virtual void  Main (){
 }
