@@ -70,18 +70,22 @@ public class SceneTests : IDisposable
 		Assert.True(Field<ParticleSystem>(particleSide + "Particleclear").isPlaying);
 	}
 
+	// Puts each slot's last piece on its bone; returns the slots with their pieces.
+	List<(object[] row, Transform[] pieces)> DressEverySlot()
+	{
+		List<(object[] row, Transform[] pieces)> slots = Slots.Select(row => (row, Pieces((string)row[1]))).ToList();
+		slots.ForEach(slot => scene.Click(slot.row[0] + "_back"));
+		return slots;
+	}
+
 	[Fact]
 	public void ClearAllPutsEverySlotsPieceBackInItsStore()
 	{
-		List<Transform[]> pieces = Slots.Select(row => Pieces((string)row[1])).ToList();
-		foreach (object[] row in Slots)
-		{
-			scene.Click(row[0] + "_back");
-		}
+		List<(object[] row, Transform[] pieces)> slots = DressEverySlot();
 		scene.Click("clearAllButton");
-		foreach ((object[] row, int i) in Slots.Select((row, i) => (row, i)))
+		foreach ((object[] row, Transform[] pieces) in slots)
 		{
-			Assert.Same(Find((string)row[3]), pieces[i][^1].parent);
+			Assert.Same(Find((string)row[3]), pieces[^1].parent);
 		}
 	}
 
@@ -111,22 +115,18 @@ public class SceneTests : IDisposable
 	[Fact]
 	public void RandomDressesEachSlotWithOneOfItsOwnPiecesOrNone()
 	{
-		List<Transform[]> pieces = Slots.Select(row => Pieces((string)row[1])).ToList();
-		foreach (object[] row in Slots)
-		{
-			scene.Click(row[0] + "_back");
-		}
+		List<(object[] row, Transform[] pieces)> slots = DressEverySlot();
 		UnityEngine.Random.InitState(7);
 		scene.Click("randomButton");
 		int dressed = 0;
-		foreach ((object[] row, int i) in Slots.Select((row, i) => (row, i)))
+		foreach ((object[] row, Transform[] pieces) in slots)
 		{
-			Transform[] onBone = pieces[i].Where(piece => piece.parent == Find((string)row[2])).ToArray();
+			Transform[] onBone = pieces.Where(piece => piece.parent == Find((string)row[2])).ToArray();
 			Assert.InRange(onBone.Length, 0, 1);
-			Assert.All(pieces[i].Except(onBone), piece => Assert.Contains(piece.parent, new[] { Find((string)row[1]), Find((string)row[3]) }));
+			Assert.All(pieces.Except(onBone), piece => Assert.Contains(piece.parent, new[] { Find((string)row[1]), Find((string)row[3]) }));
 			dressed += onBone.Length;
 		}
-		Assert.InRange(dressed, 1, Slots.Count() - 1);
+		Assert.InRange(dressed, 1, slots.Count - 1);
 		Assert.Contains(scene.editor.skeletonMesh.sharedMaterial, scene.editor.skullMat);
 		Assert.Same(scene.editor.skeletonMesh.sharedMaterial, scene.editor.skeletonJaw[0].material);
 		string trigger = scene.editor.anim.trigger;
