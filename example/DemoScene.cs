@@ -164,7 +164,7 @@ public class DemoScene
 		lines.Add("labels shown: " + Names(Fields<GameObject>().Where(label => label.activeSelf && label != editor.skeleton).Select(label => label.transform)));
 		lines.Add($"rotation about y: character {turnAround.root.rotation.eulerAngles.y:0.0}, turntable {turnAround.root2.rotation.eulerAngles.y:0.0}");
 		lines.Add("uv offset: " + uv.mat.mainTextureOffset);
-		lines.Add("prefabs saved: " + editor.SavedPrefabNum);
+		lines.Add("last prefab saved: " + (editor.SavedPrefabNum == 0 ? "none" : "Skeleton" + editor.SavedPrefabNum));
 		played.ForEach(particle => particle.Stop());
 		return string.Join(Environment.NewLine, lines);
 	}

@@ -134,7 +134,7 @@ public class SceneTests : IDisposable
 	}
 
 	[Fact]
-	public void SavePrefabWritesANewFileOfTheCharacterAsDressedAtEachSave()
+	public void SavePrefabWritesANewFileOfTheCharacterAsDressedAtEachSaveAndInALaterSession()
 	{
 		try
 		{
@@ -148,6 +148,11 @@ public class SceneTests : IDisposable
 			Assert.DoesNotContain("    Torso 3", first);
 			Assert.Equal("    Head 3", second[Array.IndexOf(second, "  Bip01 Head") + 1]);
 			Assert.Equal("    Torso 3", second[Array.IndexOf(second, "  Bip01 Spine2") + 1]);
+			DemoScene nextSession = new DemoScene();
+			nextSession.Click("savePrefabButton");
+			UnityEngine.Object.Destroy(nextSession.root);
+			Assert.Equal(first, File.ReadAllLines("Assets/SavedPrefabs/Skeleton1.prefab"));
+			Assert.True(File.Exists("Assets/SavedPrefabs/Skeleton3.prefab"));
 		}
 		finally
 		{

@@ -1255,7 +1255,8 @@ if( FXN >= 0 && FXN <= FXQ-1 ){
 	}
   public virtual void  MakePrefab (){ 
 #if UNITY_EDITOR
-  SavedPrefabNum++;
+  do SavedPrefabNum++;
+  while (System.IO.File.Exists ("Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab"));
   UnityEditor.PrefabUtility.SaveAsPrefabAsset (skeleton, "Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab");
 #endif
   }
