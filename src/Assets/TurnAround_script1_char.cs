@@ -30,8 +30,7 @@ public class TurnAround_script1_char : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool active = true;
-		if (mouseOn == active)
+		if (mouseOn)
 		{
 			root.Rotate(new Vector3(0f, Input.GetAxis("Mouse X"), 0f) * Time.deltaTime * speed);
 			endRootRotation = Quaternion.identity;
@@ -43,7 +42,7 @@ public class TurnAround_script1_char : MonoBehaviour
 		if (!mouseOn)
 		{
 			root.localRotation = Quaternion.Slerp(root.localRotation, endRootRotation, Time.deltaTime * 20f);
-			root2.Rotate(Vector3.up * Time.deltaTime * (float)speedRotation);
+			root2.Rotate(Vector3.up * Time.deltaTime * speedRotation);
 		}
 		if (Input.GetButtonDown("Fire1"))
 		{

@@ -31,11 +31,11 @@ public class animatedUWScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		index = (int)(Time.time * (float)framesPerSecond);
+		index = (int)(Time.time * framesPerSecond);
 		index %= uvAnimationTileX * uvAnimationTileY;
 		int column = index % uvAnimationTileX;
 		int row = index / uvAnimationTileX;
-		offset = new Vector2((float)column * 0.25f, 0.75f - (float)row * 0.25f);
+		offset = new Vector2(column * 0.25f, 0.75f - row * 0.25f);
 		mat.mainTextureOffset = offset;
 	}
 
