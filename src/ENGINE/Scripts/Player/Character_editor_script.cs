@@ -1227,28 +1227,28 @@ if( FXN >= 0 && FXN <= FXQ-1 ){
 
   }
   public virtual void  AnimAppear (){
-		int NumApeaa = Random.Range (-1, 4);
-				if(NumApeaa== -1){
+		int appearNum = Random.Range (-1, 4);
+				if(appearNum== -1){
 						FXappear.Play (true);
 				anim.SetTrigger ("Appear1");
 		}
-				if(NumApeaa== 1){
+				if(appearNum== 1){
 						FXappear.Play (true);
 				anim.SetTrigger ("Appear1");
 		}
-						if(NumApeaa== 0){
+						if(appearNum== 0){
 						FXappear2.Play (true);
 				anim.SetTrigger ("Appear2");
 		}
-				if(NumApeaa== 2){
+				if(appearNum== 2){
 						FXappear2.Play (true);
 				anim.SetTrigger ("Appear2");
 		}
-				if(NumApeaa== 3){
+				if(appearNum== 3){
 						FXappear.Play (true);
 				anim.SetTrigger ("Appear1");
 		}
-				if(NumApeaa== 4){
+				if(appearNum== 4){
 						FXappear.Play (true);
 				anim.SetTrigger ("Appear2");
 		}
