@@ -1255,9 +1255,12 @@ if( FXN >= 0 && FXN <= FXQ-1 ){
 	}
   public virtual void  MakePrefab (){ 
 #if UNITY_EDITOR
-  do SavedPrefabNum++;
-  while (System.IO.File.Exists ("Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab"));
-  UnityEditor.PrefabUtility.SaveAsPrefabAsset (skeleton, "Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab");
+  string path;
+  do {
+    SavedPrefabNum++;
+    path = "Assets/SavedPrefabs/Skeleton" + SavedPrefabNum + ".prefab";
+  } while (System.IO.File.Exists (path));
+  UnityEditor.PrefabUtility.SaveAsPrefabAsset (skeleton, path);
 #endif
   }
 public virtual void  Main (){
